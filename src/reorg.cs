@@ -2233,4 +2233,85 @@ namespace GeneXus.Programs {
       }
    }
 
+   /// <summary>
+   /// The cursors of reorg, by number: 0 to 13 count the rows of each table in the order that
+   /// TablesCount reads them, 14 and 15 read the current schema (SQL Server 2005 and later, and
+   /// SQL Server 2000), 16 serves TableExist, 17 ColumnExist and 18 DropTableConstraints.
+   /// </summary>
+   public class reorg__default : IDataStoreHelper
+   {
+      public CursorDef[] getCursors( )
+      {
+         return new CursorDef[] {
+             new CursorDef("P00012", "SELECT COUNT(*) FROM [FEFactura] ", new string[] {})
+            , new CursorDef("P00023", "SELECT COUNT(*) FROM [FEEmiTelefonos] ", new string[] {})
+            , new CursorDef("P00034", "SELECT COUNT(*) FROM [FETOTRetencPerceps] ", new string[] {})
+            , new CursorDef("P00045", "SELECT COUNT(*) FROM [FEDetalle] ", new string[] {})
+            , new CursorDef("P00056", "SELECT COUNT(*) FROM [FEDetalleDETCodItems] ", new string[] {})
+            , new CursorDef("P00067", "SELECT COUNT(*) FROM [FEDetalleDetSubDescuentos] ", new string[] {})
+            , new CursorDef("P00078", "SELECT COUNT(*) FROM [FEDetalleDETSubRecargos] ", new string[] {})
+            , new CursorDef("P00089", "SELECT COUNT(*) FROM [FEDetalleDETRetencPerceps] ", new string[] {})
+            , new CursorDef("P000910", "SELECT COUNT(*) FROM [FESubTotalInfo] ", new string[] {})
+            , new CursorDef("P000A11", "SELECT COUNT(*) FROM [FEDscRcgGlobal] ", new string[] {})
+            , new CursorDef("P000B12", "SELECT COUNT(*) FROM [FEMediosPago] ", new string[] {})
+            , new CursorDef("P000C13", "SELECT COUNT(*) FROM [FEReferencia] ", new string[] {})
+            , new CursorDef("P000D14", "SELECT COUNT(*) FROM [FacturaElectronicaMotivoDeRech] ", new string[] {})
+            , new CursorDef("P000E15", "SELECT COUNT(*) FROM [FacturaElectronicaMotivoDeRecE] ", new string[] {})
+            , new CursorDef("P000F16", "SELECT SCHEMA_NAME() ", new string[] {})
+            , new CursorDef("P000G17", "SELECT USER_NAME() ", new string[] {})
+            , new CursorDef("P000H18", "SELECT TABLE_NAME, TABLE_SCHEMA FROM INFORMATION_SCHEMA.TABLES WHERE (TABLE_NAME = @sTableName) AND (TABLE_SCHEMA = @sMySchemaName) ", new string[] {"@sTableName", "@sMySchemaName"})
+            , new CursorDef("P000I19", "SELECT TABLE_NAME, TABLE_SCHEMA, COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS WHERE (TABLE_NAME = @sTableName) AND (TABLE_SCHEMA = @sMySchemaName) AND (COLUMN_NAME = @sMyColumnName) ", new string[] {"@sTableName", "@sMySchemaName", "@sMyColumnName"})
+            , new CursorDef("P000J20", "SELECT OBJECT_NAME(constid), OBJECT_NAME(fkeyid), rkeyid FROM sysreferences WHERE rkeyid = OBJECT_ID(@sTableName) ", new string[] {"@sTableName"})
+         };
+      }
+
+      /// <summary>
+      /// Copies the current row of a cursor into the arrays that initialize binds to it, in the
+      /// order of its SELECT.
+      /// </summary>
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+               case 1 :
+               case 2 :
+               case 3 :
+               case 4 :
+               case 5 :
+               case 6 :
+               case 7 :
+               case 8 :
+               case 9 :
+               case 10 :
+               case 11 :
+               case 12 :
+               case 13 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1) ;
+                  return;
+               case 14 :
+               case 15 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1) ;
+                  return;
+               case 16 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1) ;
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2) ;
+                  return;
+               case 17 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1) ;
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2) ;
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3) ;
+                  return;
+               case 18 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1) ;
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2) ;
+                  ((int[]) buf[2])[0] = rslt.getInt(3) ;
+                  return;
+         }
+      }
+
+   }
+
 }

@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# Stand-in for SQL Server: starts the machine's PostgreSQL on localhost, makes the user and the
+# database that src/appsettings.json names, and loads the SQL Server names (sqlserver.sql) into
+# a new database. It can run again on a running server.
+set -euo pipefail
+here=$(cd "$(dirname "$0")" && pwd)
+read -r db user password < <(python3 -c '
+import json, sys
+d = json.load(open(sys.argv[1]))["Default"]
+print(d["Database"], d["User"], d["Password"])' "$here/../src/appsettings.json")
+if ! command -v pg_ctlcluster >/dev/null || [ -z "$(ls /usr/lib/postgresql 2>/dev/null)" ]; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql >/dev/null
+fi
+version=$(ls /usr/lib/postgresql | sort -n | tail -n 1)
+[ -d "/etc/postgresql/$version/main" ] || pg_createcluster "$version" main >/dev/null
+pg_ctlcluster "$version" main status >/dev/null 2>&1 || pg_ctlcluster "$version" main start
+as_postgres() { (cd / && runuser -u postgres -- psql -v ON_ERROR_STOP=1 -qtA "$@"); }
+if [ -z "$(as_postgres -c "SELECT 1 FROM pg_roles WHERE rolname = '$user'")" ]; then
+  as_postgres -c "CREATE ROLE \"$user\" LOGIN"
+fi
+as_postgres -c "ALTER ROLE \"$user\" PASSWORD '$password'" >/dev/null
+if [ -z "$(as_postgres -c "SELECT 1 FROM pg_database WHERE datname = '$db'")" ]; then
+  as_postgres -c "CREATE DATABASE \"$db\" OWNER \"$user\""
+  PGPASSWORD=$password psql -v ON_ERROR_STOP=1 -q -h localhost -U "$user" -d "$db" -f "$here/sqlserver.sql"
+fi
