@@ -15,12 +15,15 @@ fi
 version=$(ls /usr/lib/postgresql | sort -n | tail -n 1)
 [ -d "/etc/postgresql/$version/main" ] || pg_createcluster "$version" main >/dev/null
 pg_ctlcluster "$version" main status >/dev/null 2>&1 || pg_ctlcluster "$version" main start
-as_postgres() { (cd / && runuser -u postgres -- psql -v ON_ERROR_STOP=1 -qtA "$@"); }
-if [ -z "$(as_postgres -c "SELECT 1 FROM pg_roles WHERE rolname = '$user'")" ]; then
-  as_postgres -c "CREATE ROLE \"$user\" LOGIN"
+# Reads its statement from standard input, where psql puts the names in as :'name' and :"name".
+as_postgres() {
+  (cd / && runuser -u postgres -- psql -v ON_ERROR_STOP=1 -v db="$db" -v user="$user" -v password="$password" -qtA)
+}
+if [ -z "$(as_postgres <<< "SELECT 1 FROM pg_roles WHERE rolname = :'user'")" ]; then
+  as_postgres <<< 'CREATE ROLE :"user" LOGIN'
 fi
-as_postgres -c "ALTER ROLE \"$user\" PASSWORD '$password'" >/dev/null
-if [ -z "$(as_postgres -c "SELECT 1 FROM pg_database WHERE datname = '$db'")" ]; then
-  as_postgres -c "CREATE DATABASE \"$db\" OWNER \"$user\""
+as_postgres <<< "ALTER ROLE :\"user\" PASSWORD :'password'" >/dev/null
+if [ -z "$(as_postgres <<< "SELECT 1 FROM pg_database WHERE datname = :'db'")" ]; then
+  as_postgres <<< 'CREATE DATABASE :"db" OWNER :"user"'
   PGPASSWORD=$password psql -v ON_ERROR_STOP=1 -q -h localhost -U "$user" -d "$db" -f "$here/sqlserver.sql"
 fi

@@ -36,15 +36,23 @@ public class ReorgTests : IDisposable
       Directory.Delete(folder, true);
    }
 
-   void Exec(string sql)
+   // The statement's values go in as its parameters $1, $2, ... in their order.
+   NpgsqlCommand Command(string sql, object[] parameters)
    {
-      using NpgsqlCommand command = new NpgsqlCommand(sql, db);
+      NpgsqlCommand command = new NpgsqlCommand(sql, db);
+      parameters.ToList().ForEach(v => command.Parameters.Add(new NpgsqlParameter { Value = v }));
+      return command;
+   }
+
+   void Exec(string sql, params object[] parameters)
+   {
+      using NpgsqlCommand command = Command(sql, parameters);
       command.ExecuteNonQuery();
    }
 
-   List<string> Column(string sql)
+   List<string> Column(string sql, params object[] parameters)
    {
-      using NpgsqlCommand command = new NpgsqlCommand(sql, db);
+      using NpgsqlCommand command = Command(sql, parameters);
       using NpgsqlDataReader reader = command.ExecuteReader();
       List<string> values = new List<string>();
       while (reader.Read())
@@ -54,15 +62,15 @@ public class ReorgTests : IDisposable
       return values;
    }
 
-   string Scalar(string sql) => Column(sql).Single();
+   string Scalar(string sql, params object[] parameters) => Column(sql, parameters).Single();
 
    Dictionary<string, string> Counts() => Tables.ToDictionary(t => t, t => Scalar($"SELECT count(*) FROM \"{t}\""));
 
    string CabIdPrecision(string table) =>
-      Scalar($"SELECT numeric_precision FROM information_schema.columns WHERE table_name = '{table}' AND column_name = 'FECabId'");
+      Scalar("SELECT numeric_precision FROM information_schema.columns WHERE table_name = $1 AND column_name = 'FECabId'", table);
 
    string[] ForeignKeys(string table) =>
-      Column($"SELECT conname FROM pg_constraint WHERE contype = 'f' AND conrelid = '\"{table}\"'::regclass").ToArray();
+      Column("SELECT conname FROM pg_constraint WHERE contype = 'f' AND conrelid = quote_ident($1)::regclass", table).ToArray();
 
    bool StatusFileLeft => File.Exists(Path.Combine(folder, "reorg.status"));
 
@@ -91,7 +99,7 @@ public class ReorgTests : IDisposable
       Assert.Equal(0, code);
       Assert.Equal(counts, Counts());
       Assert.All(Tables, t => Assert.Equal("15", CabIdPrecision(t)));
-      Assert.All(Tables, t => Assert.Equal("1", Scalar($"SELECT count(*) FROM pg_constraint WHERE contype = 'p' AND conrelid = '\"{t}\"'::regclass")));
+      Assert.All(Tables, t => Assert.Equal("1", Scalar("SELECT count(*) FROM pg_constraint WHERE contype = 'p' AND conrelid = quote_ident($1)::regclass", t)));
       Assert.Equal(new[] { "IFEFACTURA", "IFEFACTURA1", "UFEFACTURA", "UFEFACTURA1", "UFEFACTURA2", "UFEFACTURA3", "UFEFACTURA4", "UFEFACTURA5", "UFEFACTURA6" },
          Column("SELECT indexname FROM pg_indexes WHERE tablename = 'FEFactura' AND indexname NOT LIKE '%pkey' ORDER BY 1"));
       Assert.Equal(new[] { "GX_00210001", "IFEFACTURA", "IFEFACTURA1" }, ForeignKeys("FEFactura").OrderBy(n => n));
@@ -175,7 +183,7 @@ public class ReorgTests : IDisposable
    [Fact]
    public void ResumesAfterAFailedBlockWithTheBlocksNotYetDone()
    {
-      Exec("UPDATE \"FEFactura\" SET \"SobreId\" = 12 WHERE \"FECabId\" = 1002");
+      Exec("UPDATE \"FEFactura\" SET \"SobreId\" = $1 WHERE \"FECabId\" = $2", 12, 1002);
 
       (int code, string[] lines, string error) = Start();
 
@@ -184,7 +192,7 @@ public class ReorgTests : IDisposable
       Assert.StartsWith("23503: ", error);
       Assert.True(StatusFileLeft);
 
-      Exec("INSERT INTO \"Sobre\" VALUES (1, 12)");
+      Exec("INSERT INTO \"Sobre\" VALUES ($1, $2)", 1, 12);
       (code, lines, error) = Start();
 
       Assert.Equal(0, code);
