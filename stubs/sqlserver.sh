@@ -14,7 +14,8 @@ if ! command -v pg_ctlcluster >/dev/null || [ -z "$(ls /usr/lib/postgresql 2>/de
 fi
 version=$(ls /usr/lib/postgresql | sort -n | tail -n 1)
 [ -d "/etc/postgresql/$version/main" ] || pg_createcluster "$version" main >/dev/null
-pg_ctlcluster "$version" main status >/dev/null 2>&1 || pg_ctlcluster "$version" main start
+# Asks the server itself: a pid file left by a stopped server can name a live process.
+pg_isready -q || pg_ctlcluster "$version" main start
 # Reads its statement from standard input, where psql puts the names in as :'name' and :"name".
 as_postgres() {
   (cd / && runuser -u postgres -- psql -v ON_ERROR_STOP=1 -v db="$db" -v user="$user" -v password="$password" -qtA)
