@@ -1,34 +1,16 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Data;
-using GeneXus.Data.ADO;
 namespace GeneXus.Programs {
    /// <summary>
    /// Copies every row of the old FacturaElectronicaMotivoDeRecE into its work table GXA0086 in one
    /// statement. ReorganizeFacturaElectronicaMotivoDeRecE runs it while both tables exist, before it
    /// drops the old one.
    /// </summary>
-   public class facturaelectronicamotivoderececonversion
+   public class facturaelectronicamotivoderececonversion : reorgconversion
    {
-      public facturaelectronicamotivoderececonversion( IGxContext context )
+      public facturaelectronicamotivoderececonversion( IGxContext context ) : base(context, " INSERT INTO [GXA0086] ([EmpresaId], [FEFechaAlta], [FECabId], [FERechazoEEMotivo], [FERechazoEEGlosa], [FERechazoEEDescripcion]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [FERechazoEEMotivo], [FERechazoEEGlosa], [FERechazoEEDescripcion] FROM [FacturaElectronicaMotivoDeRecE] ")
       {
-         this.context = context;
-         dsDefault = context.GetDataStore("Default");
       }
-
-      public void execute( )
-      {
-         string Gx_sqlsrv_insert ;
-         Gx_sqlsrv_insert = " INSERT INTO [GXA0086] ([EmpresaId], [FEFechaAlta], [FECabId], [FERechazoEEMotivo], [FERechazoEEGlosa], [FERechazoEEDescripcion]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [FERechazoEEMotivo], [FERechazoEEGlosa], [FERechazoEEDescripcion] FROM [FacturaElectronicaMotivoDeRecE] " ;
-         RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_insert, dsDefault, 0, true, false, null);
-         RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
-         RGZ.ExecuteStmt();
-         RGZ.Drop();
-      }
-
-      protected IGxContext context ;
-      protected IGxDataStore dsDefault ;
-      protected GxCommand RGZ ;
    }
 
 }

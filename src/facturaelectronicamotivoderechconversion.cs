@@ -1,34 +1,16 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Data;
-using GeneXus.Data.ADO;
 namespace GeneXus.Programs {
    /// <summary>
    /// Copies every row of the old FacturaElectronicaMotivoDeRech into its work table GXA0085 in one
    /// statement. ReorganizeFacturaElectronicaMotivoDeRech runs it while both tables exist, before it
    /// drops the old one.
    /// </summary>
-   public class facturaelectronicamotivoderechconversion
+   public class facturaelectronicamotivoderechconversion : reorgconversion
    {
-      public facturaelectronicamotivoderechconversion( IGxContext context )
+      public facturaelectronicamotivoderechconversion( IGxContext context ) : base(context, " INSERT INTO [GXA0085] ([EmpresaId], [FEFechaAlta], [FECabId], [FERechazoMotivo], [FERechazoGlosa], [FERechazoDescripcion]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [FERechazoMotivo], [FERechazoGlosa], [FERechazoDescripcion] FROM [FacturaElectronicaMotivoDeRech] ")
       {
-         this.context = context;
-         dsDefault = context.GetDataStore("Default");
       }
-
-      public void execute( )
-      {
-         string Gx_sqlsrv_insert ;
-         Gx_sqlsrv_insert = " INSERT INTO [GXA0085] ([EmpresaId], [FEFechaAlta], [FECabId], [FERechazoMotivo], [FERechazoGlosa], [FERechazoDescripcion]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [FERechazoMotivo], [FERechazoGlosa], [FERechazoDescripcion] FROM [FacturaElectronicaMotivoDeRech] " ;
-         RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_insert, dsDefault, 0, true, false, null);
-         RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
-         RGZ.ExecuteStmt();
-         RGZ.Drop();
-      }
-
-      protected IGxContext context ;
-      protected IGxDataStore dsDefault ;
-      protected GxCommand RGZ ;
    }
 
 }

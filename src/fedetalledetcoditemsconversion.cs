@@ -1,33 +1,15 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Data;
-using GeneXus.Data.ADO;
 namespace GeneXus.Programs {
    /// <summary>
    /// Copies every row of the old FEDetalleDETCodItems into its work table GXA0077 in one statement.
    /// ReorganizeFEDetalleDETCodItems runs it while both tables exist, before it drops the old one.
    /// </summary>
-   public class fedetalledetcoditemsconversion
+   public class fedetalledetcoditemsconversion : reorgconversion
    {
-      public fedetalledetcoditemsconversion( IGxContext context )
+      public fedetalledetcoditemsconversion( IGxContext context ) : base(context, " INSERT INTO [GXA0077] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETCodItemId], [DETTpoCod], [DETCod]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETCodItemId], [DETTpoCod], [DETCod] FROM [FEDetalleDETCodItems] ")
       {
-         this.context = context;
-         dsDefault = context.GetDataStore("Default");
       }
-
-      public void execute( )
-      {
-         string Gx_sqlsrv_insert ;
-         Gx_sqlsrv_insert = " INSERT INTO [GXA0077] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETCodItemId], [DETTpoCod], [DETCod]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETCodItemId], [DETTpoCod], [DETCod] FROM [FEDetalleDETCodItems] " ;
-         RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_insert, dsDefault, 0, true, false, null);
-         RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
-         RGZ.ExecuteStmt();
-         RGZ.Drop();
-      }
-
-      protected IGxContext context ;
-      protected IGxDataStore dsDefault ;
-      protected GxCommand RGZ ;
    }
 
 }

@@ -1,34 +1,16 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Data;
-using GeneXus.Data.ADO;
 namespace GeneXus.Programs {
    /// <summary>
    /// Copies every row of the old FEDetalleDETRetencPerceps into its work table GXA0080 in one
    /// statement. ReorganizeFEDetalleDETRetencPerceps runs it while both tables exist, before it drops
    /// the old one.
    /// </summary>
-   public class fedetalledetretencpercepsconversion
+   public class fedetalledetretencpercepsconversion : reorgconversion
    {
-      public fedetalledetretencpercepsconversion( IGxContext context )
+      public fedetalledetretencpercepsconversion( IGxContext context ) : base(context, " INSERT INTO [GXA0080] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DetRetPercId], [DETCodRet], [DETTasa], [DETMntSujetoaRet], [DETValRetPerc]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DetRetPercId], [DETCodRet], [DETTasa], [DETMntSujetoaRet], [DETValRetPerc] FROM [FEDetalleDETRetencPerceps] ")
       {
-         this.context = context;
-         dsDefault = context.GetDataStore("Default");
       }
-
-      public void execute( )
-      {
-         string Gx_sqlsrv_insert ;
-         Gx_sqlsrv_insert = " INSERT INTO [GXA0080] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DetRetPercId], [DETCodRet], [DETTasa], [DETMntSujetoaRet], [DETValRetPerc]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DetRetPercId], [DETCodRet], [DETTasa], [DETMntSujetoaRet], [DETValRetPerc] FROM [FEDetalleDETRetencPerceps] " ;
-         RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_insert, dsDefault, 0, true, false, null);
-         RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
-         RGZ.ExecuteStmt();
-         RGZ.Drop();
-      }
-
-      protected IGxContext context ;
-      protected IGxDataStore dsDefault ;
-      protected GxCommand RGZ ;
    }
 
 }

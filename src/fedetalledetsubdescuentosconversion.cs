@@ -1,34 +1,16 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Data;
-using GeneXus.Data.ADO;
 namespace GeneXus.Programs {
    /// <summary>
    /// Copies every row of the old FEDetalleDetSubDescuentos into its work table GXA0078 in one
    /// statement. ReorganizeFEDetalleDetSubDescuentos runs it while both tables exist, before it drops
    /// the old one.
    /// </summary>
-   public class fedetalledetsubdescuentosconversion
+   public class fedetalledetsubdescuentosconversion : reorgconversion
    {
-      public fedetalledetsubdescuentosconversion( IGxContext context )
+      public fedetalledetsubdescuentosconversion( IGxContext context ) : base(context, " INSERT INTO [GXA0078] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETDescId], [DETDescTipo], [DETDescVal]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETDescId], [DETDescTipo], [DETDescVal] FROM [FEDetalleDetSubDescuentos] ")
       {
-         this.context = context;
-         dsDefault = context.GetDataStore("Default");
       }
-
-      public void execute( )
-      {
-         string Gx_sqlsrv_insert ;
-         Gx_sqlsrv_insert = " INSERT INTO [GXA0078] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETDescId], [DETDescTipo], [DETDescVal]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETDescId], [DETDescTipo], [DETDescVal] FROM [FEDetalleDetSubDescuentos] " ;
-         RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_insert, dsDefault, 0, true, false, null);
-         RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
-         RGZ.ExecuteStmt();
-         RGZ.Drop();
-      }
-
-      protected IGxContext context ;
-      protected IGxDataStore dsDefault ;
-      protected GxCommand RGZ ;
    }
 
 }

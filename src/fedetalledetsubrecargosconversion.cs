@@ -1,34 +1,16 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Data;
-using GeneXus.Data.ADO;
 namespace GeneXus.Programs {
    /// <summary>
    /// Copies every row of the old FEDetalleDETSubRecargos into its work table GXA0079 in one
    /// statement. ReorganizeFEDetalleDETSubRecargos runs it while both tables exist, before it drops
    /// the old one.
    /// </summary>
-   public class fedetalledetsubrecargosconversion
+   public class fedetalledetsubrecargosconversion : reorgconversion
    {
-      public fedetalledetsubrecargosconversion( IGxContext context )
+      public fedetalledetsubrecargosconversion( IGxContext context ) : base(context, " INSERT INTO [GXA0079] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DetRecargoId], [DETRecargoTipo], [DETRecargoVal]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DetRecargoId], [DETRecargoTipo], [DETRecargoVal] FROM [FEDetalleDETSubRecargos] ")
       {
-         this.context = context;
-         dsDefault = context.GetDataStore("Default");
       }
-
-      public void execute( )
-      {
-         string Gx_sqlsrv_insert ;
-         Gx_sqlsrv_insert = " INSERT INTO [GXA0079] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DetRecargoId], [DETRecargoTipo], [DETRecargoVal]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DetRecargoId], [DETRecargoTipo], [DETRecargoVal] FROM [FEDetalleDETSubRecargos] " ;
-         RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_insert, dsDefault, 0, true, false, null);
-         RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
-         RGZ.ExecuteStmt();
-         RGZ.Drop();
-      }
-
-      protected IGxContext context ;
-      protected IGxDataStore dsDefault ;
-      protected GxCommand RGZ ;
    }
 
 }

@@ -1,33 +1,15 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Data;
-using GeneXus.Data.ADO;
 namespace GeneXus.Programs {
    /// <summary>
    /// Copies every row of the old FEEmiTelefonos into its work table GXA0074 in one statement.
    /// ReorganizeFEEmiTelefonos runs it while both tables exist, before it drops the old one.
    /// </summary>
-   public class feemitelefonosconversion
+   public class feemitelefonosconversion : reorgconversion
    {
-      public feemitelefonosconversion( IGxContext context )
+      public feemitelefonosconversion( IGxContext context ) : base(context, " INSERT INTO [GXA0074] ([EmpresaId], [FEFechaAlta], [FECabId], [FEEMITelefono]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [FEEMITelefono] FROM [FEEmiTelefonos] ")
       {
-         this.context = context;
-         dsDefault = context.GetDataStore("Default");
       }
-
-      public void execute( )
-      {
-         string Gx_sqlsrv_insert ;
-         Gx_sqlsrv_insert = " INSERT INTO [GXA0074] ([EmpresaId], [FEFechaAlta], [FECabId], [FEEMITelefono]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [FEEMITelefono] FROM [FEEmiTelefonos] " ;
-         RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_insert, dsDefault, 0, true, false, null);
-         RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
-         RGZ.ExecuteStmt();
-         RGZ.Drop();
-      }
-
-      protected IGxContext context ;
-      protected IGxDataStore dsDefault ;
-      protected GxCommand RGZ ;
    }
 
 }

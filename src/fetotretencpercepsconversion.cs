@@ -1,33 +1,15 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Data;
-using GeneXus.Data.ADO;
 namespace GeneXus.Programs {
    /// <summary>
    /// Copies every row of the old FETOTRetencPerceps into its work table GXA0075 in one statement.
    /// ReorganizeFETOTRetencPerceps runs it while both tables exist, before it drops the old one.
    /// </summary>
-   public class fetotretencpercepsconversion
+   public class fetotretencpercepsconversion : reorgconversion
    {
-      public fetotretencpercepsconversion( IGxContext context )
+      public fetotretencpercepsconversion( IGxContext context ) : base(context, " INSERT INTO [GXA0075] ([EmpresaId], [FEFechaAlta], [FECabId], [TOTRetencPercepsId], [TOTCodRet], [TOTValRetPerc]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [TOTRetencPercepsId], [TOTCodRet], [TOTValRetPerc] FROM [FETOTRetencPerceps] ")
       {
-         this.context = context;
-         dsDefault = context.GetDataStore("Default");
       }
-
-      public void execute( )
-      {
-         string Gx_sqlsrv_insert ;
-         Gx_sqlsrv_insert = " INSERT INTO [GXA0075] ([EmpresaId], [FEFechaAlta], [FECabId], [TOTRetencPercepsId], [TOTCodRet], [TOTValRetPerc]) SELECT [EmpresaId], [FEFechaAlta], [FECabId], [TOTRetencPercepsId], [TOTCodRet], [TOTValRetPerc] FROM [FETOTRetencPerceps] " ;
-         RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_insert, dsDefault, 0, true, false, null);
-         RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
-         RGZ.ExecuteStmt();
-         RGZ.Drop();
-      }
-
-      protected IGxContext context ;
-      protected IGxDataStore dsDefault ;
-      protected GxCommand RGZ ;
    }
 
 }
