@@ -136,6 +136,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFEFactura( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             // Creates the new FEFactura layout under the work name GXA0073. The data is copied
@@ -191,6 +192,7 @@ namespace GeneXus.Programs {
          // The rename needs the DROP above to have succeeded. If FEFactura still existed,
          // sp_rename would fail on the duplicate name.
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          // The three-column key (EmpresaId, FEFechaAlta, FECabId) must be in place before any
          // child foreign key that references FEFactura is created. The RI precedences rely on this
          // block having finished.
@@ -406,6 +408,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFEEmiTelefonos( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " CREATE TABLE [GXA0074] ([EmpresaId] decimal( 18) NOT NULL , [FEFechaAlta] datetime NOT NULL , [FECabId] decimal( 15) NOT NULL , [FEEMITelefono] varchar(20) NOT NULL ) " ;
@@ -442,6 +445,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0074]");
          RGZ.AddParameter("@newname", "FEEmiTelefonos");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FEEmiTelefonos] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [FEEMITelefono]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -456,6 +460,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFETOTRetencPerceps( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " CREATE TABLE [GXA0075] ([EmpresaId] decimal( 18) NOT NULL , [FEFechaAlta] datetime NOT NULL , [FECabId] decimal( 15) NOT NULL , [TOTRetencPercepsId] smallint NOT NULL , [TOTCodRet] varchar(8) NULL , [TOTValRetPerc] money NULL ) " ;
@@ -490,6 +495,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0075]");
          RGZ.AddParameter("@newname", "FETOTRetencPerceps");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FETOTRetencPerceps] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [TOTRetencPercepsId]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -505,6 +511,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFEDetalle( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             // The money and smallmoney columns fix the scale at four decimal places.
@@ -542,6 +549,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0076]");
          RGZ.AddParameter("@newname", "FEDetalle");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FEDetalle] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -556,6 +564,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFEDetalleDETCodItems( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " CREATE TABLE [GXA0077] ([EmpresaId] decimal( 18) NOT NULL , [FEFechaAlta] datetime NOT NULL , [FECabId] decimal( 15) NOT NULL , [DETNroLinDet] smallint NOT NULL , [DETCodItemId] smallint NOT NULL , [DETTpoCod] varchar(10) NULL , [DETCod] varchar(35) NULL ) " ;
@@ -590,6 +599,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0077]");
          RGZ.AddParameter("@newname", "FEDetalleDETCodItems");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FEDetalleDETCodItems] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETCodItemId]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -604,6 +614,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFEDetalleDetSubDescuentos( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " CREATE TABLE [GXA0078] ([EmpresaId] decimal( 18) NOT NULL , [FEFechaAlta] datetime NOT NULL , [FECabId] decimal( 15) NOT NULL , [DETNroLinDet] smallint NOT NULL , [DETDescId] smallint NOT NULL , [DETDescTipo] smallint NULL , [DETDescVal] money NULL ) " ;
@@ -638,6 +649,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0078]");
          RGZ.AddParameter("@newname", "FEDetalleDetSubDescuentos");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FEDetalleDetSubDescuentos] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETDescId]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -652,6 +664,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFEDetalleDETSubRecargos( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " CREATE TABLE [GXA0079] ([EmpresaId] decimal( 18) NOT NULL , [FEFechaAlta] datetime NOT NULL , [FECabId] decimal( 15) NOT NULL , [DETNroLinDet] smallint NOT NULL , [DetRecargoId] smallint NOT NULL , [DETRecargoTipo] smallint NULL , [DETRecargoVal] money NULL ) " ;
@@ -686,6 +699,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0079]");
          RGZ.AddParameter("@newname", "FEDetalleDETSubRecargos");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FEDetalleDETSubRecargos] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DetRecargoId]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -700,6 +714,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFEDetalleDETRetencPerceps( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " CREATE TABLE [GXA0080] ([EmpresaId] decimal( 18) NOT NULL , [FEFechaAlta] datetime NOT NULL , [FECabId] decimal( 15) NOT NULL , [DETNroLinDet] smallint NOT NULL , [DetRetPercId] smallint NOT NULL , [DETCodRet] varchar(8) NULL , [DETTasa] smallmoney NULL , [DETMntSujetoaRet] money NULL , [DETValRetPerc] money NULL ) " ;
@@ -734,6 +749,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0080]");
          RGZ.AddParameter("@newname", "FEDetalleDETRetencPerceps");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FEDetalleDETRetencPerceps] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DetRetPercId]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -747,6 +763,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFESubTotalInfo( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " CREATE TABLE [GXA0081] ([EmpresaId] decimal( 18) NOT NULL , [FEFechaAlta] datetime NOT NULL , [FECabId] decimal( 15) NOT NULL , [SUBNroSTI] smallint NOT NULL , [SUBGlosaSTI] varchar(40) NULL , [SUBOrdenSTI] smallint NULL , [SUBValSubtotSTI] money NULL ) " ;
@@ -781,6 +798,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0081]");
          RGZ.AddParameter("@newname", "FESubTotalInfo");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FESubTotalInfo] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [SUBNroSTI]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -794,6 +812,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFEDscRcgGlobal( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " CREATE TABLE [GXA0082] ([EmpresaId] decimal( 18) NOT NULL , [FEFechaAlta] datetime NOT NULL , [FECabId] decimal( 15) NOT NULL , [DRGNroLinDR] smallint NOT NULL , [DRGTpoMovDR] varchar(1) NULL , [DRGTpoDR] smallint NULL , [DRGCodDR] smallint NULL , [DRGGlosaDR] varchar(50) NULL , [DRGValorDR] money NULL , [DRGIndFactDR] smallint NULL ) " ;
@@ -828,6 +847,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0082]");
          RGZ.AddParameter("@newname", "FEDscRcgGlobal");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FEDscRcgGlobal] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [DRGNroLinDR]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -841,6 +861,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFEMediosPago( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " CREATE TABLE [GXA0083] ([EmpresaId] decimal( 18) NOT NULL , [FEFechaAlta] datetime NOT NULL , [FECabId] decimal( 15) NOT NULL , [MPNroLinMP] smallint NOT NULL , [MPCodMP] smallint NULL , [MPGlosaMP] varchar(50) NULL , [MPOrdenMP] smallint NULL , [MPValorPago] money NULL ) " ;
@@ -875,6 +896,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0083]");
          RGZ.AddParameter("@newname", "FEMediosPago");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FEMediosPago] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [MPNroLinMP]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -888,6 +910,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFEReferencia( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " CREATE TABLE [GXA0084] ([EmpresaId] decimal( 18) NOT NULL , [FEFechaAlta] datetime NOT NULL , [FECabId] decimal( 15) NOT NULL , [REFNroLinRef] smallint NOT NULL , [REFIndGlobal] smallint NULL , [REFTpoDocRef] smallint NULL , [REFSerie] varchar(2) NULL , [REFNroCFERef] int NULL , [REFRazonRef] varchar(90) NULL , [REFFechaCFEref] datetime NULL ) " ;
@@ -922,6 +945,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0084]");
          RGZ.AddParameter("@newname", "FEReferencia");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FEReferencia] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [REFNroLinRef]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -936,6 +960,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFacturaElectronicaMotivoDeRech( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " CREATE TABLE [GXA0085] ([EmpresaId] decimal( 18) NOT NULL , [FEFechaAlta] datetime NOT NULL , [FECabId] decimal( 15) NOT NULL , [FERechazoMotivo] varchar(3) NOT NULL , [FERechazoGlosa] varchar(50) NULL , [FERechazoDescripcion] varchar(500) NULL ) " ;
@@ -970,6 +995,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0085]");
          RGZ.AddParameter("@newname", "FacturaElectronicaMotivoDeRech");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FacturaElectronicaMotivoDeRech] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [FERechazoMotivo]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -984,6 +1010,7 @@ namespace GeneXus.Programs {
       public void ReorganizeFacturaElectronicaMotivoDeRecE( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " CREATE TABLE [GXA0086] ([EmpresaId] decimal( 18) NOT NULL , [FEFechaAlta] datetime NOT NULL , [FECabId] decimal( 15) NOT NULL , [FERechazoEEMotivo] varchar(3) NOT NULL , [FERechazoEEGlosa] varchar(50) NULL , [FERechazoEEDescripcion] varchar(500) NULL ) " ;
@@ -1018,6 +1045,7 @@ namespace GeneXus.Programs {
          RGZ.AddParameter("@objname", "[GXA0086]");
          RGZ.AddParameter("@newname", "FacturaElectronicaMotivoDeRecE");
          RGZ.ExecuteStmt();
+         RGZ.Drop();
          Gx_sqlsrv_create = " ALTER TABLE [FacturaElectronicaMotivoDeRecE] ADD PRIMARY KEY([EmpresaId], [FEFechaAlta], [FECabId], [FERechazoEEMotivo]) ";
          RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
@@ -1033,6 +1061,7 @@ namespace GeneXus.Programs {
       public void RIFacturaElectronicaMotivoDeRecEFEFactura( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FacturaElectronicaMotivoDeRecE] ADD CONSTRAINT [IFACTURAELECTRONICAMOTIVODERE3] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId]) REFERENCES [FEFactura] ([EmpresaId], [FEFechaAlta], [FECabId]) " ;
@@ -1071,6 +1100,7 @@ namespace GeneXus.Programs {
       public void RIFacturaElectronicaMotivoDeRechFEFactura( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FacturaElectronicaMotivoDeRech] ADD CONSTRAINT [IFACTURAELECTRONICAMOTIVODERE1] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId]) REFERENCES [FEFactura] ([EmpresaId], [FEFechaAlta], [FECabId]) " ;
@@ -1107,6 +1137,7 @@ namespace GeneXus.Programs {
       public void RIFEReferenciaFEFactura( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FEReferencia] ADD CONSTRAINT [IFACTURAELECTRONICA_BCREFEREN1] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId]) REFERENCES [FEFactura] ([EmpresaId], [FEFechaAlta], [FECabId]) " ;
@@ -1143,6 +1174,7 @@ namespace GeneXus.Programs {
       public void RIFEMediosPagoFEFactura( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FEMediosPago] ADD CONSTRAINT [IFACTURAELECTRONICA_BCMEDIOSP1] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId]) REFERENCES [FEFactura] ([EmpresaId], [FEFechaAlta], [FECabId]) " ;
@@ -1179,6 +1211,7 @@ namespace GeneXus.Programs {
       public void RIFEDscRcgGlobalFEFactura( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FEDscRcgGlobal] ADD CONSTRAINT [IFACTURAELECTRONICA_BCDSCRCGG1] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId]) REFERENCES [FEFactura] ([EmpresaId], [FEFechaAlta], [FECabId]) " ;
@@ -1215,6 +1248,7 @@ namespace GeneXus.Programs {
       public void RIFESubTotalInfoFEFactura( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FESubTotalInfo] ADD CONSTRAINT [IFACTURAELECTRONICA_BCSUBTOTA1] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId]) REFERENCES [FEFactura] ([EmpresaId], [FEFechaAlta], [FECabId]) " ;
@@ -1252,6 +1286,7 @@ namespace GeneXus.Programs {
       public void RIFEDetalleDETRetencPercepsFEDetalle( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FEDetalleDETRetencPerceps] ADD CONSTRAINT [IFACTURAELECTRONICA_BCDETALLE8] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet]) REFERENCES [FEDetalle] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet]) " ;
@@ -1288,6 +1323,7 @@ namespace GeneXus.Programs {
       public void RIFEDetalleDETSubRecargosFEDetalle( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FEDetalleDETSubRecargos] ADD CONSTRAINT [IFACTURAELECTRONICA_BCDETALLE6] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet]) REFERENCES [FEDetalle] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet]) " ;
@@ -1324,6 +1360,7 @@ namespace GeneXus.Programs {
       public void RIFEDetalleDetSubDescuentosFEDetalle( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FEDetalleDetSubDescuentos] ADD CONSTRAINT [IFACTURAELECTRONICA_BCDETALLE4] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet]) REFERENCES [FEDetalle] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet]) " ;
@@ -1360,6 +1397,7 @@ namespace GeneXus.Programs {
       public void RIFEDetalleDETCodItemsFEDetalle( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FEDetalleDETCodItems] ADD CONSTRAINT [IFACTURAELECTRONICA_BCDETALLE2] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet]) REFERENCES [FEDetalle] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet]) " ;
@@ -1396,6 +1434,7 @@ namespace GeneXus.Programs {
       public void RIFEDetalleFEFactura( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FEDetalle] ADD CONSTRAINT [IFACTURAELECTRONICA_BCDETALLE1] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId]) REFERENCES [FEFactura] ([EmpresaId], [FEFechaAlta], [FECabId]) " ;
@@ -1431,6 +1470,7 @@ namespace GeneXus.Programs {
       public void RIFETOTRetencPercepsFEFactura( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FETOTRetencPerceps] ADD CONSTRAINT [IFACTURAELECTRONICA_BCTOTRETE1] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId]) REFERENCES [FEFactura] ([EmpresaId], [FEFechaAlta], [FECabId]) " ;
@@ -1466,6 +1506,7 @@ namespace GeneXus.Programs {
       public void RIFEEmiTelefonosFEFactura( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FEEmiTelefonos] ADD CONSTRAINT [IFACTURAELECTRONICA_BCEMITELE1] FOREIGN KEY ([EmpresaId], [FEFechaAlta], [FECabId]) REFERENCES [FEFactura] ([EmpresaId], [FEFechaAlta], [FECabId]) " ;
@@ -1502,6 +1543,7 @@ namespace GeneXus.Programs {
       public void RIFEFacturaEmpresa( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FEFactura] ADD CONSTRAINT [GX_00210001] FOREIGN KEY ([EmpresaId]) REFERENCES [Empresa] ([EmpresaId]) " ;
@@ -1539,6 +1581,7 @@ namespace GeneXus.Programs {
       public void RIFEFacturaSobre( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             // This constraint has the same name as the index IFEFACTURA. The two are different
@@ -1577,6 +1620,7 @@ namespace GeneXus.Programs {
       public void RIFEFacturaSobreEE( )
       {
          string Gx_sqlsrv_create ;
+         GxCommand RGZ ;
          try
          {
             Gx_sqlsrv_create = " ALTER TABLE [FEFactura] ADD CONSTRAINT [IFEFACTURA1] FOREIGN KEY ([EmpresaId], [SobreEEId]) REFERENCES [SobreEE] ([EmpresaId], [SobreEEId]) " ;
@@ -2057,27 +2101,34 @@ namespace GeneXus.Programs {
          pr_default.execute(18, new Object[] {sTableName});
          // Status 101 marks the end of the cursor, so an empty result drops nothing and returns
          // quietly.
-         while ( (pr_default.getStatus(18) != 101) )
+         try
          {
-            constid = P000J20_Aconstid[0] ;
-            nconstid = P000J20_nconstid[0] ;
-            fkeyid = P000J20_Afkeyid[0] ;
-            nfkeyid = P000J20_nfkeyid[0] ;
-            rkeyid = P000J20_Arkeyid[0] ;
-            nrkeyid = P000J20_nrkeyid[0] ;
-            // The statement targets fkeyid, not sTableName, so each constraint is dropped from the
-            // table the cursor row names. Both names pass through QuoteIdentifier, because they
-            // are placed inside square brackets and a raw ']' would end the identifier early.
-            Gx_sqlsrv_create = "ALTER TABLE [" + QuoteIdentifier( fkeyid) + "] DROP CONSTRAINT [" + QuoteIdentifier( constid) + "]";
-            RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
-            RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
-            RGZ.ExecuteStmt();
-            RGZ.Drop();
-            // The next row is read only after the DROP has run. If ExecuteStmt throws (errors are
-            // unmasked), the loop stops and cursor 18 is left open.
-            pr_default.readNext(18);
+            while ( (pr_default.getStatus(18) != 101) )
+            {
+               constid = P000J20_Aconstid[0] ;
+               nconstid = P000J20_nconstid[0] ;
+               fkeyid = P000J20_Afkeyid[0] ;
+               nfkeyid = P000J20_nfkeyid[0] ;
+               rkeyid = P000J20_Arkeyid[0] ;
+               nrkeyid = P000J20_nrkeyid[0] ;
+               // The statement targets fkeyid, not sTableName, so each constraint is dropped from
+               // the table the cursor row names. Both names pass through QuoteIdentifier, because
+               // they are placed inside square brackets and a raw ']' would end the identifier
+               // early.
+               Gx_sqlsrv_create = "ALTER TABLE [" + QuoteIdentifier( fkeyid) + "] DROP CONSTRAINT [" + QuoteIdentifier( constid) + "]";
+               RGZ = new GxCommand(dsDefault.Db, Gx_sqlsrv_create, dsDefault, 0, true, false, null);
+               RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
+               RGZ.ExecuteStmt();
+               RGZ.Drop();
+               // The next row is read only after the DROP has run. If ExecuteStmt throws (errors
+               // are unmasked), the loop stops, and cursor 18 is still closed below.
+               pr_default.readNext(18);
+            }
          }
-         pr_default.close(18);
+         finally
+         {
+            pr_default.close(18);
+         }
       }
 
       /// <summary>
